@@ -89,9 +89,11 @@ namespace ExaminerScoreCheck
         public void Hide()
         {
             // Hide marshals to the UI thread and needs the handle, so it must only run after the
-            // overlay has been shown.
+            // overlay has been shown. Closing ends its ShowDialog and enables the forms it disabled
+            // again (Mono leaves them disabled when a modal form is only hidden); a closed modal
+            // form is not disposed, so the next task shows it again.
             PanLayer.Invoke(new Action(()=> {
-                PanLayer.Hide();
+                PanLayer.Close();
             }));
         }
         /// <summary>

@@ -112,17 +112,27 @@ namespace DorsaVo.BaseCom.Util
         /// <returns></returns>
         public static List<Model.BaseDataModel> GetWebData_Utf8_Post_Json(string url, string poststr)
         {
-            System.Net.WebClient client = new System.Net.WebClient();
             // The body is sent as form-encoded text, but the reply is parsed as JSON-like text,
             // not XML.
+            string r = GetWebData_Utf8_Post(url, poststr);
+            return ConvertFromJsonStr(r);
+        }
+        /// <summary>
+        /// 通过WEBClient POST 表单数据（utf8），并接收返回的字符串
+        /// </summary>
+        /// <param name="url">要提交的地址</param>
+        /// <param name="poststr">要提交的数据，如 a=1&amp;b=2（值已URL编码）</param>
+        /// <returns></returns>
+        public static string GetWebData_Utf8_Post(string url, string poststr)
+        {
+            System.Net.WebClient client = new System.Net.WebClient();
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
             //把要post出去的数据转成utf8字节数组
             byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(poststr);
             //对目标地址进行post 提取到 response字节数组
             byte[] response = client.UploadData(url, "POST", byteArray);
             //将response转成utf8格式字符串
-            string r = System.Text.Encoding.UTF8.GetString(response);
-            return ConvertFromJsonStr(r);
+            return System.Text.Encoding.UTF8.GetString(response);
         }
     }
 }
