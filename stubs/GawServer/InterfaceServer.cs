@@ -87,6 +87,7 @@ namespace GawServer
                 }
                 byte[] bytes = Encoding.UTF8.GetBytes(reply.ToString());
                 context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.ContentLength64 = bytes.Length;
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 context.Response.Close();
             }

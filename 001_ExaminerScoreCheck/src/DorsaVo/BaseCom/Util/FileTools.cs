@@ -238,9 +238,9 @@ namespace DorsaVo.BaseCom.Util
       for(int i = 0; i < allfils.Length; i++) {
         var _filpath=allfils[i];
         if(_filpath=="")continue;
-        var _filpathlen=_filpath.Split('/');
-        _filpath=_filpathlen[0];
-        var _len=Convert.ToInt32(_filpathlen[1]);
+        var _lenat=_filpath.LastIndexOf('/');
+        var _len=Convert.ToInt32(_filpath.Substring(_lenat+1));
+        _filpath=_filpath.Substring(0,_lenat);
         _filpath=CombineInsideDir(todir,_filpath);
         index+=b.Length;
         b=new byte[_len];
