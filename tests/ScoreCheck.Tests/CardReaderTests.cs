@@ -14,20 +14,8 @@ namespace ScoreCheck.Tests
     /// (this assembly run as a program) whose Application.StartupPath is the folder of libtermb.so, as
     /// the programs' is: PersonICard reads the card's photo there.
     /// </summary>
-    public class CardReaderTests : IDisposable
+    public class CardReaderTests : TempFolderTest
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "scorecheck-" + Guid.NewGuid().ToString("N"));
-
-        public CardReaderTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
         /// <summary>Reads the card on the reader at the port given (1001 by default) and prints what PersonICard gives.</summary>
         static void Main(string[] args)
         {

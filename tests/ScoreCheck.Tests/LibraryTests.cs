@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -16,20 +15,8 @@ using Xunit;
 namespace ScoreCheck.Tests
 {
     /// <summary>DorsaVo.BaseCom: L1-L6.</summary>
-    public class LibraryTests : IDisposable
+    public class LibraryTests : TempFolderTest
     {
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "scorecheck-" + Guid.NewGuid().ToString("N"));
-
-        public LibraryTests()
-        {
-            Directory.CreateDirectory(dir);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(dir, true);
-        }
-
         private static BaseDataModel Row(params string[] namesAndValues)
         {
             BaseDataModel row = new BaseDataModel();
@@ -222,10 +209,7 @@ namespace ScoreCheck.Tests
         /// <summary>Answers one request on a free loopback port with the bytes given; returns its address.</summary>
         private static string ServeOnce(byte[] answer, Action<string> onBody = null)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-            probe.Stop();
+            string url = "http://127.0.0.1:" + Server.FreePort() + "/";
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();

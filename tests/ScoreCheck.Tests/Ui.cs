@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -131,10 +132,7 @@ namespace ScoreCheck.Tests
 
         public Server()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             Interface = new InterfaceServer(port, AppDomain.CurrentDomain.BaseDirectory);
             Interface.Start();
             string url = "http://127.0.0.1:" + port + "/jk/";
@@ -145,6 +143,31 @@ namespace ScoreCheck.Tests
         public void Dispose()
         {
             Interface.Stop();
+        }
+
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+    }
+
+    /// <summary>A test with a folder of its own in the temp folder, removed after it.</summary>
+    public abstract class TempFolderTest : IDisposable
+    {
+        protected readonly string dir = Path.Combine(Path.GetTempPath(), "scorecheck-" + Guid.NewGuid().ToString("N"));
+
+        protected TempFolderTest()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
         }
     }
 }
