@@ -139,7 +139,7 @@ namespace ScoreCheck.Tests
             File.WriteAllText(Path.Combine(from, "a.txt"), "甲");
             File.WriteAllBytes(Path.Combine(from, "sub", "b.bin"), new byte[] { 0, 1, 2 });
             string packet = Path.Combine(dir, "packet.dat");
-            FileTools.PacketFromDir(from, packet);
+            FileTools.PacketFromDir(from + Path.DirectorySeparatorChar, packet);
 
             string to = Path.Combine(dir, "to");
             FileTools.PacketToDir(packet, to);

@@ -190,10 +190,15 @@ namespace ScoreCheck.Tests
         }
 
         [Fact]
-        public void TheButtonConfirmsInMainWin2()
+        public void AFailedReadIsReadAgainAndTheButtonConfirmsInMainWin2()
         {
-            Read(main2, "");
+            string url = Config.config.jkurl;
+            Config.config.jkurl = "http://127.0.0.1:" + Server.FreePort() + "/jk/";
             Read(main2, Liu);
+            Assert.StartsWith("获取成绩失败：", Ui.Text(main2, "labMsg"));
+            Config.config.jkurl = url;
+            Read(main2, Liu);
+            Assert.Equal("获取成绩成功", Ui.Text(main2, "labMsg"));
             Assert.Equal("未确认", Item(main2, 2, "labIsCheck"));
             Ui.Click(main2, "button1");
             Ui.WaitOn(main2, () => Ui.Find<Control>(main2, "labZwMsg").Text == "确认信息上传完成", "the confirmation");

@@ -6,7 +6,7 @@ namespace ExaminerScoreCheck
     /// <summary>
     /// 遮罩层
     /// </summary>
-    public class MaskLayer
+    public class MaskLayer : IDisposable
     {
         private Form PanLayer = new DevComponents.DotNetBar.Office2007Form();
         private Label labMsg = new Label();
@@ -123,6 +123,13 @@ namespace ExaminerScoreCheck
                 labMsg.Text = msg;
                 labMsg.ForeColor = forecolor;
             } 
+        }
+        /// <summary>
+        /// 释放遮罩层窗体
+        /// </summary>
+        public void Dispose()
+        {
+            PanLayer.Dispose();
         }
     }
 }

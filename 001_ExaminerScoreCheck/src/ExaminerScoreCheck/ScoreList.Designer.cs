@@ -10,6 +10,7 @@ namespace ExaminerScoreCheck
             {
                 components.Dispose();
             }
+            if (disposing) maskLayer.Dispose();
             base.Dispose(disposing);
         }
 

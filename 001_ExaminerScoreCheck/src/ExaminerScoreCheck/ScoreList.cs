@@ -71,8 +71,8 @@ namespace ExaminerScoreCheck
             if (rowIndex < 0) return;
             if (rowIndex > dgvShow.Rows.Count - 1) return;
             BaseDataModel _d = (BaseDataModel)dgvShow.Rows[rowIndex].DataBoundItem;
-            ScoreShow frm = new ScoreShow() {ParentData = _d};
-            frm.ShowDialog();
+            using (ScoreShow frm = new ScoreShow() {ParentData = _d})
+                frm.ShowDialog();
         }
 
         private void dgvShow_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)

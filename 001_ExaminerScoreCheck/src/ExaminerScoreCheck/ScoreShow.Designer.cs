@@ -49,6 +49,7 @@ namespace ExaminerScoreCheck
             {
                 components.Dispose();
             }
+            if (disposing) maskLayer.Dispose();
             base.Dispose(disposing);
         }
 

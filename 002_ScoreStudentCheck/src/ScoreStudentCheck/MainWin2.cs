@@ -420,6 +420,8 @@ namespace ScoreStudentCheck
 
         private void btnReadScore_Click(object sender, EventArgs e)
         {
+            //按钮总是重新查询，失败后或需刷新时同一号码也可再查
+            currentsetsfzmhm = "";
             SetCheckDetail(txtSfzmhm.Text.Trim(), null);
         }
 

@@ -23,7 +23,7 @@ namespace DorsaVo.BaseCom.Util
       System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binFormat =
           new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 
-      using (Stream fStream = File.Open(FilePath, FileMode.OpenOrCreate)) {
+      using (Stream fStream = File.Open(FilePath, FileMode.Create)) {
         binFormat.Serialize(fStream, SerialObject);
         fStream.Close();
       }
@@ -87,9 +87,9 @@ namespace DorsaVo.BaseCom.Util
     public static byte[] BufferFromURL(string imgurl) {
       if(imgurl == "")return null;
 
-      return new WebClient {
+      using(var client = new WebClient {
         Proxy = new WebProxy()
-      }.DownloadData(imgurl);//设置 WebClient 请求使用的代理信息。
+      })return client.DownloadData(imgurl);//设置 WebClient 请求使用的代理信息。
     }
     /// <summary>
     /// 将图片转为buffer数据
@@ -155,9 +155,10 @@ namespace DorsaVo.BaseCom.Util
     /// <returns></returns>
     public static Image ImageWaterMarkDateTime(Image img) {
       Graphics g = Graphics.FromImage(img);
-      SolidBrush b0 = new SolidBrush(Color.FromArgb(150, Color.Red));
+      using(SolidBrush b0 = new SolidBrush(Color.FromArgb(150, Color.Red)))
+      using(Font f0 = new Font("楷体",15,FontStyle.Bold,GraphicsUnit.Pixel))
       g.DrawString(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
-        new Font("楷体",15,FontStyle.Bold,GraphicsUnit.Pixel),b0,5.0f,5.0f);
+        f0,b0,5.0f,5.0f);
 
       g.Dispose();
       return img;
@@ -191,22 +192,23 @@ namespace DorsaVo.BaseCom.Util
     /// <param name="fromdir"></param>
     /// <param name="tofile"></param>
     public static void PacketFromDir(string fromdir,string tofile) {
-      if(fromdir.EndsWith("\\"))fromdir=fromdir.TrimEnd('\\');
+      if(fromdir.EndsWith("\\")||fromdir.EndsWith("/"))fromdir=fromdir.TrimEnd('\\','/');
       var rootdirlength=fromdir.Length+1;
-      FileStream fs = new FileStream(tofile, FileMode.Create);
-      var di = new DirectoryInfo(fromdir);
-      var alldirs = di.GetDirectories("*", SearchOption.AllDirectories).Select(_di=>_di.FullName.Substring(rootdirlength)).ToArray();
-      var allfils=di.GetFiles("*.*", SearchOption.AllDirectories);
-      var allfilenames=allfils.Select(_fi=>_fi.FullName.Substring(rootdirlength)+"/"+_fi.Length.ToString()).ToArray();
-      var allpath=string.Join("*",alldirs)+"|"+string.Join("*", allfilenames);
-      var allpatharr=System.Text.Encoding.UTF8.GetBytes(allpath);
-      fs.Write(BitConverter.GetBytes(allpatharr.Length), 0, 4);
-      fs.Write(allpatharr,0,allpatharr.Length);
-      for(int i = 0; i < allfils.Length; i++) {
-        var _fil=System.IO.File.ReadAllBytes(allfils[i].FullName);
-        fs.Write(_fil,0,_fil.Length);
+      using(FileStream fs = new FileStream(tofile, FileMode.Create)) {
+        var di = new DirectoryInfo(fromdir);
+        var alldirs = di.GetDirectories("*", SearchOption.AllDirectories).Select(_di=>_di.FullName.Substring(rootdirlength)).ToArray();
+        var allfils=di.GetFiles("*.*", SearchOption.AllDirectories);
+        var allfilenames=allfils.Select(_fi=>_fi.FullName.Substring(rootdirlength)+"/"+_fi.Length.ToString()).ToArray();
+        var allpath=string.Join("*",alldirs)+"|"+string.Join("*", allfilenames);
+        var allpatharr=System.Text.Encoding.UTF8.GetBytes(allpath);
+        fs.Write(BitConverter.GetBytes(allpatharr.Length), 0, 4);
+        fs.Write(allpatharr,0,allpatharr.Length);
+        for(int i = 0; i < allfils.Length; i++) {
+          var _fil=System.IO.File.ReadAllBytes(allfils[i].FullName);
+          fs.Write(_fil,0,_fil.Length);
+        }
+        fs.Close();
       }
-      fs.Close();
     }
     /// <summary>
     /// 解包文件到指定目录，packet 格式为 dir1/xxx.jpeg|*dir1/xxx.jpeg/3400*dir1/xxx/2001
@@ -215,40 +217,41 @@ namespace DorsaVo.BaseCom.Util
     /// <param name="todir"></param>
     public static void PacketToDir(string fromfile, string todir) {
       if(!Directory.Exists(todir))Directory.CreateDirectory(todir);
-      var fs = new StreamReader(fromfile).BaseStream;
-      var index=0;
-      var b4=new byte[4];
-      fs.Position=index;
-      fs.Read(b4,0,b4.Length);
-      var len=BitConverter.ToInt32(b4,0);
-      index+=b4.Length;
-      var b=new byte[len];
-      fs.Position=index;
-      fs.Read(b,0,b.Length);
-      var allpath=System.Text.Encoding.UTF8.GetString(b);
-      var alldirfils=allpath.Split('|');
-      var alldirs=alldirfils[0].Split('*');
-      var allfils=alldirfils[1].Split('*');
-      for(int i = 0; i < alldirs.Length; i++) {
-        var _dirpath=alldirs[i];
-        if(_dirpath=="")continue;
-        _dirpath=CombineInsideDir(todir,_dirpath);
-        if(!Directory.Exists(_dirpath))Directory.CreateDirectory(_dirpath);
-      }
-      for(int i = 0; i < allfils.Length; i++) {
-        var _filpath=allfils[i];
-        if(_filpath=="")continue;
-        var _lenat=_filpath.LastIndexOf('/');
-        var _len=Convert.ToInt32(_filpath.Substring(_lenat+1));
-        _filpath=_filpath.Substring(0,_lenat);
-        _filpath=CombineInsideDir(todir,_filpath);
-        index+=b.Length;
-        b=new byte[_len];
+      using(var fs = new StreamReader(fromfile).BaseStream) {
+        var index=0;
+        var b4=new byte[4];
+        fs.Position=index;
+        fs.Read(b4,0,b4.Length);
+        var len=BitConverter.ToInt32(b4,0);
+        index+=b4.Length;
+        var b=new byte[len];
         fs.Position=index;
         fs.Read(b,0,b.Length);
-        System.IO.File.WriteAllBytes(_filpath,b);
+        var allpath=System.Text.Encoding.UTF8.GetString(b);
+        var alldirfils=allpath.Split('|');
+        var alldirs=alldirfils[0].Split('*');
+        var allfils=alldirfils[1].Split('*');
+        for(int i = 0; i < alldirs.Length; i++) {
+          var _dirpath=alldirs[i];
+          if(_dirpath=="")continue;
+          _dirpath=CombineInsideDir(todir,_dirpath);
+          if(!Directory.Exists(_dirpath))Directory.CreateDirectory(_dirpath);
+        }
+        for(int i = 0; i < allfils.Length; i++) {
+          var _filpath=allfils[i];
+          if(_filpath=="")continue;
+          var _lenat=_filpath.LastIndexOf('/');
+          var _len=Convert.ToInt32(_filpath.Substring(_lenat+1));
+          _filpath=_filpath.Substring(0,_lenat);
+          _filpath=CombineInsideDir(todir,_filpath);
+          index+=b.Length;
+          b=new byte[_len];
+          fs.Position=index;
+          fs.Read(b,0,b.Length);
+          System.IO.File.WriteAllBytes(_filpath,b);
+        }
+        fs.Close();
       }
-      fs.Close();
     }
     private static string CombineInsideDir(string baseDir, string relPath) {
       var root = Path.GetFullPath(baseDir);

@@ -14,8 +14,9 @@ namespace DorsaVo.BaseCom.Util
         /// <returns></returns>
         public static string MD5(string Str)
         {
-            MD5 md5 = new MD5CryptoServiceProvider();
-            byte[] retVal = md5.ComputeHash(Encoding.UTF8.GetBytes(Str));
+            byte[] retVal;
+            using (MD5 md5 = new MD5CryptoServiceProvider())
+                retVal = md5.ComputeHash(Encoding.UTF8.GetBytes(Str));
             StringBuilder sb = new StringBuilder(32);
             for (int i = 0; i < retVal.Length; i++)
             {
@@ -33,12 +34,16 @@ namespace DorsaVo.BaseCom.Util
         {
             sKey = MD5(sKey).Substring(0, 8);
             byte[] data = Encoding.UTF8.GetBytes(sInputString);
-            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
-            DES.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
-            DES.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
-            ICryptoTransform desencrypt = DES.CreateEncryptor();
-            byte[] result = desencrypt.TransformFinalBlock(data, 0, data.Length);
-            return BitConverter.ToString(result).Replace("-", "");
+            using (DESCryptoServiceProvider DES = new DESCryptoServiceProvider())
+            {
+                DES.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
+                DES.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
+                using (ICryptoTransform desencrypt = DES.CreateEncryptor())
+                {
+                    byte[] result = desencrypt.TransformFinalBlock(data, 0, data.Length);
+                    return BitConverter.ToString(result).Replace("-", "");
+                }
+            }
         }
 
 
@@ -62,12 +67,16 @@ namespace DorsaVo.BaseCom.Util
                 inputByteArray[x] = byte.Parse(sInputString.Substring(x * 2, 2), System.Globalization.NumberStyles.HexNumber);
             }
 
-            DESCryptoServiceProvider DES = new DESCryptoServiceProvider();
-            DES.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
-            DES.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
-            ICryptoTransform desencrypt = DES.CreateDecryptor();
-            byte[] result = desencrypt.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
-            return Encoding.UTF8.GetString(result);
+            using (DESCryptoServiceProvider DES = new DESCryptoServiceProvider())
+            {
+                DES.Key = ASCIIEncoding.ASCII.GetBytes(sKey);
+                DES.IV = ASCIIEncoding.ASCII.GetBytes(sKey);
+                using (ICryptoTransform desencrypt = DES.CreateDecryptor())
+                {
+                    byte[] result = desencrypt.TransformFinalBlock(inputByteArray, 0, inputByteArray.Length);
+                    return Encoding.UTF8.GetString(result);
+                }
+            }
         }
 
 

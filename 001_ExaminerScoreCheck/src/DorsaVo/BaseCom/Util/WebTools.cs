@@ -125,14 +125,16 @@ namespace DorsaVo.BaseCom.Util
         /// <returns></returns>
         public static string GetWebData_Utf8_Post(string url, string poststr)
         {
-            System.Net.WebClient client = new System.Net.WebClient();
-            client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            //把要post出去的数据转成utf8字节数组
-            byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(poststr);
-            //对目标地址进行post 提取到 response字节数组
-            byte[] response = client.UploadData(url, "POST", byteArray);
-            //将response转成utf8格式字符串
-            return System.Text.Encoding.UTF8.GetString(response);
+            using (System.Net.WebClient client = new System.Net.WebClient())
+            {
+                client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
+                //把要post出去的数据转成utf8字节数组
+                byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(poststr);
+                //对目标地址进行post 提取到 response字节数组
+                byte[] response = client.UploadData(url, "POST", byteArray);
+                //将response转成utf8格式字符串
+                return System.Text.Encoding.UTF8.GetString(response);
+            }
         }
     }
 }
