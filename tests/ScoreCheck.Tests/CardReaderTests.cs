@@ -10,7 +10,7 @@ using Xunit;
 namespace ScoreCheck.Tests
 {
     /// <summary>
-    /// L7: PersonICard against the ID-card reader stand-in. The card is read in a process of its own
+    /// PersonICard against the ID-card reader stand-in. The card is read in a process of its own
     /// (this assembly run as a program) whose Application.StartupPath is the folder of libtermb.so, as
     /// the programs' is: PersonICard reads the card's photo there.
     /// </summary>

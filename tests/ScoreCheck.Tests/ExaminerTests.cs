@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ScoreCheck.Tests
 {
-    /// <summary>ExaminerScoreCheck: E1-E6, started through its Program as an examiner starts it.</summary>
+    /// <summary>ExaminerScoreCheck, started through its Program as an examiner starts it.</summary>
     public class ExaminerTests : IDisposable
     {
         private const string Examiner = "110101198001011234";
@@ -66,7 +66,7 @@ namespace ScoreCheck.Tests
         private static DataGridView Search(MainWin main)
         {
             Ui.Do(main, () => Ui.Find<DateTimePicker>(main, "dtpdate").Value = Day);
-            Ui.Click(main, "btnsearh");
+            Ui.Click(main, "btnSearch");
             DataGridView grid = Ui.Find<DataGridView>(main, "dgvShow");
             Ui.WaitOn(main, () => !MaskOpen() && grid.Rows.Count > 0, "the results");
             return grid;
@@ -158,7 +158,7 @@ namespace ScoreCheck.Tests
             MainWin main = SignIn();
             Ui.Do(main, () => Ui.Find<ComboBox>(main, "cmbKskm").SelectedIndex = 0);
             server.Dispose();
-            Ui.Click(main, "btnsearh");
+            Ui.Click(main, "btnSearch");
             Assert.Equal("请选择考试科目", Ui.AnswerMessage());
             Assert.Equal("...", Ui.Text(main, "labStatus"));
         }

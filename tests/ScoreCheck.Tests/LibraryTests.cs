@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ScoreCheck.Tests
 {
-    /// <summary>DorsaVo.BaseCom: L1-L6.</summary>
+    /// <summary>DorsaVo.BaseCom: the config file, the XML messages, and the file, crypto, web and date helpers.</summary>
     public class LibraryTests : TempFolderTest
     {
         private static BaseDataModel Row(params string[] namesAndValues)

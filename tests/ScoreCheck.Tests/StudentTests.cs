@@ -45,7 +45,7 @@ namespace ScoreCheck.Tests
         }
     }
 
-    /// <summary>ScoreStudentCheck: S1-S5.</summary>
+    /// <summary>ScoreStudentCheck: MainWin and MainWin2.</summary>
     [Collection("student windows")]
     public class StudentTests : IDisposable
     {
@@ -200,7 +200,7 @@ namespace ScoreCheck.Tests
             Read(main2, Liu);
             Assert.Equal("获取成绩成功", Ui.Text(main2, "labMsg"));
             Assert.Equal("未确认", Item(main2, 2, "labIsCheck"));
-            Ui.Click(main2, "button1");
+            Ui.Click(main2, "btnConfirm");
             Ui.WaitOn(main2, () => Ui.Find<Control>(main2, "labZwMsg").Text == "确认信息上传完成", "the confirmation");
             Assert.Equal("已确认", Item(main2, 2, "labIsCheck"));
             Assert.Equal(new[] { "2" }, ConfirmedOnServer(Liu));

@@ -24,7 +24,7 @@ namespace ExaminerScoreCheck
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.cmbksddmc = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.cmbKskm = new DevComponents.DotNetBar.Controls.ComboBoxEx();
-            this.btnsearh = new DevComponents.DotNetBar.ButtonX();
+            this.btnSearch = new DevComponents.DotNetBar.ButtonX();
             this.lblcx = new DevComponents.DotNetBar.LabelX();
             this.dtpdate = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.lblksy = new DevComponents.DotNetBar.LabelX();
@@ -143,17 +143,17 @@ namespace ExaminerScoreCheck
             this.cmbKskm.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbKskm.TabIndex = 30;
             // 
-            // btnsearh
+            // btnSearch
             // 
-            this.btnsearh.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
-            this.btnsearh.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
-            this.btnsearh.Location = new System.Drawing.Point(435, 13);
-            this.btnsearh.Name = "btnsearh";
-            this.btnsearh.Size = new System.Drawing.Size(130, 23);
-            this.btnsearh.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.btnsearh.TabIndex = 28;
-            this.btnsearh.Text = "查 询";
-            this.btnsearh.Click += new System.EventHandler(this.btnsearh_Click);
+            this.btnSearch.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnSearch.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnSearch.Location = new System.Drawing.Point(435, 13);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(130, 23);
+            this.btnSearch.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnSearch.TabIndex = 28;
+            this.btnSearch.Text = "查 询";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // lblcx
             // 
@@ -258,7 +258,7 @@ namespace ExaminerScoreCheck
             this.panContainer.Controls.Add(this.btnSelAll);
             this.panContainer.Controls.Add(this.cmbKskm);
             this.panContainer.Controls.Add(this.lblksy);
-            this.panContainer.Controls.Add(this.btnsearh);
+            this.panContainer.Controls.Add(this.btnSearch);
             this.panContainer.Controls.Add(this.dtpdate);
             this.panContainer.Controls.Add(this.lblcx);
             this.panContainer.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -310,7 +310,7 @@ namespace ExaminerScoreCheck
             this.Name = "ScoreList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "成绩列表";
-            this.Load += new System.EventHandler(this.FrmUserList_Load);
+            this.Load += new System.EventHandler(this.ScoreList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvShow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtpdate)).EndInit();
             this.panContainer.ResumeLayout(false);
@@ -325,7 +325,7 @@ namespace ExaminerScoreCheck
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbksddmc;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbKskm;
-        private DevComponents.DotNetBar.ButtonX btnsearh;
+        private DevComponents.DotNetBar.ButtonX btnSearch;
         private DevComponents.DotNetBar.LabelX lblcx;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dtpdate;
         private DevComponents.DotNetBar.LabelX lblksy;

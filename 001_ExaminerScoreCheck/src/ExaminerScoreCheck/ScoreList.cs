@@ -34,7 +34,7 @@ namespace ExaminerScoreCheck
             cmbIsCheck.Items.Add(new CmbBoxItem("未签", "0"));
             cmbIsCheck.Items.Add(new CmbBoxItem("已签", "1"));
 
-            List<BaseDataModel> d = ExaminerScoreCheck.BLL.StaticData.KsyList;
+            List<BaseDataModel> d = StaticData.KsyList;
             cbKsyList.Items.Add(new CmbBoxItem("--请选择--", null));
             for (int i = 0; i < d.Count; i++)
             {
@@ -100,7 +100,7 @@ namespace ExaminerScoreCheck
             dgvShow.Rows[rowIndex].Cells["t_ischeck"].Value = t_ischeck == "1" ? "已签" : "未签";
         }
 
-        private void FrmUserList_Load(object sender, EventArgs e)
+        private void ScoreList_Load(object sender, EventArgs e)
         {
 
         }
@@ -118,7 +118,7 @@ namespace ExaminerScoreCheck
             base.Show();
         }
 
-        private void btnsearh_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             DateTime ksrq = dtpdate.Value;
             var itemK = cmbKskm.SelectedItem as CmbBoxItem;

@@ -57,9 +57,9 @@ namespace ExaminerScoreCheck
             labKFXM.Text = cjdata.GetValueStr("kfxm");
             // Each photo field holds a Base64 string that is turned into bytes, then into an
             // image.
-            pbZP1.Image = DorsaVo.BaseCom.Util.FileTools.ConvertBufferToImage(DorsaVo.BaseCom.Util.FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp1")));
-            pbZP2.Image = DorsaVo.BaseCom.Util.FileTools.ConvertBufferToImage(DorsaVo.BaseCom.Util.FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp2")));
-            pbZP3.Image = DorsaVo.BaseCom.Util.FileTools.ConvertBufferToImage(DorsaVo.BaseCom.Util.FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp3")));
+            pbZP1.Image = FileTools.ConvertBufferToImage(FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp1")));
+            pbZP2.Image = FileTools.ConvertBufferToImage(FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp2")));
+            pbZP3.Image = FileTools.ConvertBufferToImage(FileTools.ConvertFromBase64Str(cjdata.GetValueStr("zp3")));
         }
 
         /// <summary>

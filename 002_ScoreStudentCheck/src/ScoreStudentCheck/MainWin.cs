@@ -90,7 +90,7 @@ namespace ScoreStudentCheck
 
             this.WindowState = FormWindowState.Maximized;
 
-            int ret = axZKFPEngX1.CreateFPCacheDB();
+            axZKFPEngX1.CreateFPCacheDB();
             axZKFPEngX1.OnImageReceived += new AxZKFPEngXControl.IZKFPEngXEvents_OnImageReceivedEventHandler(axZKFPEngX1_OnImageReceived);
             axZKFPEngX1.OnCapture += new AxZKFPEngXControl.IZKFPEngXEvents_OnCaptureEventHandler(axZKFPEngX1_OnCapture);
 
@@ -322,7 +322,7 @@ namespace ScoreStudentCheck
 
             if (currentData == null) return;
 
-            byte[] curFinger = (byte[])(object)e.aTemplate;
+            byte[] curFinger = (byte[])e.aTemplate;
 
             byte[] savFinger = (byte[])currentData["zwtzm"];
 
@@ -367,11 +367,9 @@ namespace ScoreStudentCheck
         {
             if (currentData == null) return;
 
-            string sfzmhm = currentData.GetValueStr("sfzmhm");
             for (int i = 1; i <= 4; i++)
             {
-                string cjkey = i.ToString();
-                BaseDataModel kscjData = (BaseDataModel)currentData["kscj_km" + cjkey];
+                BaseDataModel kscjData = (BaseDataModel)currentData["kscj_km" + i.ToString()];
                 if (kscjData == null) continue;
 
                 if (kscjData.GetValueStr("t_ischeck") == "1") continue;

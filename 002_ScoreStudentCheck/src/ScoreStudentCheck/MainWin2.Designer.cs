@@ -45,7 +45,7 @@ namespace ScoreStudentCheck
             this.si_km3 = new ScoreItem();
             this.si_km2 = new ScoreItem();
             this.si_km1 = new ScoreItem();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnConfirm = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.picSfz)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picFinger)).BeginInit();
             this.SuspendLayout();
@@ -242,15 +242,15 @@ namespace ScoreStudentCheck
             this.si_km1.Size = new System.Drawing.Size(1042, 130);
             this.si_km1.TabIndex = 3;
             // 
-            // button1
+            // btnConfirm
             // 
-            this.button1.Location = new System.Drawing.Point(890, 51);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 21;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnConfirm.Location = new System.Drawing.Point(890, 51);
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.Size = new System.Drawing.Size(75, 23);
+            this.btnConfirm.TabIndex = 21;
+            this.btnConfirm.Text = "button1";
+            this.btnConfirm.UseVisualStyleBackColor = true;
+            this.btnConfirm.Click += new System.EventHandler(this.btnConfirm_Click);
             // 
             // MainWin2
             // 
@@ -258,7 +258,7 @@ namespace ScoreStudentCheck
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
             this.ClientSize = new System.Drawing.Size(1035, 636);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnConfirm);
             this.Controls.Add(this.labMsg);
             this.Controls.Add(this.btnConnSB);
             this.Controls.Add(this.labZwMsg);

@@ -95,7 +95,7 @@ namespace ScoreStudentCheck
         /// <summary>
         /// 确认上传按钮
         /// </summary>
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnConfirm;
         #endregion
 
         /// <summary>
@@ -118,10 +118,10 @@ namespace ScoreStudentCheck
         {
             InitializeComponent();
             //设置组件名称
-            (si_km1).SetTitle("科目一考试成绩");
-            (si_km2).SetTitle("科目二考试成绩");
-            (si_km3).SetTitle("科目三考试成绩");
-            (si_km4).SetTitle("科目四考试成绩");
+            si_km1.SetTitle("科目一考试成绩");
+            si_km2.SetTitle("科目二考试成绩");
+            si_km3.SetTitle("科目三考试成绩");
+            si_km4.SetTitle("科目四考试成绩");
 
             //初始化界面为空
             ClearValue();
@@ -389,8 +389,7 @@ namespace ScoreStudentCheck
 
             for (int i = 1; i <= 4; i++)
             {
-                string kskmstr = "kscj_km" + i.ToString();
-                BaseDataModel _d = (BaseDataModel)currentData[kskmstr];
+                BaseDataModel _d = (BaseDataModel)currentData["kscj_km" + i.ToString()];
                 if (_d == null)
                     continue;
                 if (_d.GetValueStr("t_ischeck") == "1")
@@ -425,7 +424,7 @@ namespace ScoreStudentCheck
             SetCheckDetail(txtSfzmhm.Text.Trim(), null);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnConfirm_Click(object sender, EventArgs e)
         {
             if (isdoingtrans)
                 return;
